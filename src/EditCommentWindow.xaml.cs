@@ -1,0 +1,12 @@
+using System.Windows;
+
+namespace WFReportViewer
+{
+    public partial class EditCommentWindow : Window
+    {
+        public EditCommentWindow()
+        {
+            InitializeComponent();
+        }
+    }
+}

@@ -36,22 +36,21 @@ namespace WFReportViewer.UI.Commands
                     return;
                 // Records holds only the rows left after the grid's filtering and sorting, in
                 // display order; a row whose data is not a DataRow becomes null in the list.
-                List<DataRow> records = ((IEnumerable<RecordEntry>)sfDataGrid.View.Records).Select(a => a.Data as DataRow).ToList();
+                List<DataRow> records = sfDataGrid.View.Records.Select(a => a.Data as DataRow).ToList();
                 // The shared transporter gets the list before the empty check, so it is updated
                 // even when nothing is exported.
                 DataTransporter.Instance.Records = records;
                 if (records == null || records.Count == 0)
                     return;
-                SaveFileDialog saveFileDialog = new SaveFileDialog();
-                saveFileDialog.Filter = "csv files (*.csv)|*.csv";
-                saveFileDialog.FilterIndex = 0;
-                saveFileDialog.RestoreDirectory = true;
-
-                using (SaveFileDialog saveFileDialog2 = saveFileDialog)
+                using (SaveFileDialog saveFileDialog = new SaveFileDialog())
                 {
-                    if (saveFileDialog2.ShowDialog() == DialogResult.OK)
+                    saveFileDialog.Filter = "csv files (*.csv)|*.csv";
+                    saveFileDialog.FilterIndex = 0;
+                    saveFileDialog.RestoreDirectory = true;
+
+                    if (saveFileDialog.ShowDialog() == DialogResult.OK)
                     {
-                        string fileName = saveFileDialog2.FileName;
+                        string fileName = saveFileDialog.FileName;
                         foreach (DataRow record in records)
                         {
                             // Export is called once per row with the same file name and true.
